@@ -2,6 +2,7 @@ using UnityEngine;
 
 public static class  FishInfo
 {
+	public static class OBJECT {public const int bait = (int)Equipment.Type.bait;}
 	public static string GetFishName(FISH fish)
 	{
 		if (fish == FISH.None) {

@@ -3,6 +3,15 @@ using UnityEngine;
 public class InfoState : MonoBehaviour {
 
    	public static int TipID = 0;
+
+	//tab numbers
+	public static class ID
+	{
+		public const int fishing = 0;
+		public const int tournirs = 1;
+		public const int fishes = 2;
+		public const int store = 3;
+	}
 	private float ratio;
 	
 	//rectangles
