@@ -67,7 +67,7 @@ public static class Host
                 return "commands: click X, swipe up|down|left|right, hold S, wait S, tilt Z, back, look\n";
         }
         Frames(FEW);
-        return Screen_();
+        return Player.quit ? "(the game has quit)\n" : Screen_();
     }
 
     static void Touch(Vector2 position) { Input.touches = new[] { new Touch { position = position } }; }

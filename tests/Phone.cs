@@ -7,11 +7,15 @@ using UnityEngine;
 
 static class Phone
 {
+    // what the game printed since the last fresh start
+    public static StringWriter Printed;
+
     // a new install: empty PlayerPrefs; the language is chosen unless it is the very first start
     public static string Fresh(bool chooseLanguage = true)
     {
         Environment.SetEnvironmentVariable("PLAYERPREFS", Path.Combine(Path.GetTempPath(), "fishing-" + Guid.NewGuid() + ".txt"));
         Environment.SetEnvironmentVariable("PLAY_GAMES_ACCOUNT", null);
+        Console.SetOut(Printed = new StringWriter());
         if (chooseLanguage)
             Global.FIRST_START = 1;
         return Restart();
@@ -46,9 +50,12 @@ static class Phone
         return Host.Screen_();
     }
 
-    // swipes down until the bite is hooked
+    // waits for the phone to vibrate, then swipes down until the bite is hooked
     public static void Hook()
     {
+        int from = Printed.GetStringBuilder().Length;
+        while (!Printed.ToString().Substring(from).Contains("(the phone vibrates)"))
+            Do("wait 0.1");
         while (Game.STATE == 2)
             Do("swipe down");
     }
