@@ -69,6 +69,27 @@ public class GameTests
         Phone.Cast();
         Assert.Equal(2, Game.STATE);
         Assert.Contains(Game.FISH_LURED, new[] { FishInfo.FISH.Peled, FishInfo.FISH.Bream });
+
+        // a large hook never brings a perch, even when no allowed fish's chance comes up
+        Phone.Fresh();
+        foreach (var (equip, item) in new[] { (3, 4), (0, 2), (1, 1) })
+        {
+            Global.BUY_ITEM(equip, item);
+            Global.USE_ITEM(equip, item);
+        }
+        Phone.Do("click FISHING");
+        for (int cast = 0; cast < 25; cast++)
+        {
+            Phone.Cast();
+            if (Game.STATE == 2)
+            {
+                Assert.NotEqual(FishInfo.FISH.Perch, Game.FISH_LURED);
+                Phone.Do("click EXIT");
+                Phone.Do("click NO");
+            }
+            else
+                Phone.Do("click BTN_NEXT");
+        }
     }
 
     [Fact]

@@ -117,6 +117,10 @@ public class MenuTests
     {
         Phone.Fresh();
         Assert.Contains("\"0 (0%)\"", Phone.Do("click RECORDS"));
+        Global.COMMON_BITES = 2;
+        Global.FISH_MISSED = 2;
+        Phone.Do("click BACK");
+        Assert.Contains("\"2 (100%)\"", Phone.Do("click RECORDS"));
         Global.COMMON_BITES = 4;
         Global.FISH_CAUGHT = 3;
         Global.FISH_MISSED = 1;

@@ -93,7 +93,7 @@ public class RecordsState : MonoBehaviour {
 		
 		GUI.Label(txtTotalValRect, Global.COMMON_BITES.ToString(), Styles.TXT_XL_LEFT_COLORED);
 		GUI.Label(txtFishesInValRect, Global.FISH_CAUGHT.ToString() + " (" + ((int)(caught_percent)).ToString() + "%)", Styles.TXT_XL_LEFT_COLORED);
-		if((int)(caught_percent) != 0)
+		if(Global.COMMON_BITES != 0)
 		{
 			GUI.Label(txtFishesOutValRect, Global.FISH_MISSED.ToString() + " (" + (100 - (int)(caught_percent)).ToString() + "%)", Styles.TXT_XL_LEFT_COLORED);
 		}else{

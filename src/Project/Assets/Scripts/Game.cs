@@ -517,7 +517,7 @@ public class Game : MonoBehaviour
 		}
 		
 		int max_fish=0; 
-		int max_chance=0;
+		int max_chance=-1;
 		for (int i=0;i<count;i++)
 		{
 			if (fishChance[i]>max_chance)
