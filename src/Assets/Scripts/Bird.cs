@@ -5,9 +5,9 @@ public class Bird : MonoBehaviour {
 	private Vector3 ReScale = Vector3.one;
 	private Vector3 MoveVector = Vector3.one;
 	
-	private float YYY;
-	private float XXX;
-	private float ZZZ;
+	private float waveY;
+	private float waveX;
+	private float waveZ;
 	private float x_pos; //вылетает из разных мест леса
 	
 	public AudioSource[] auBirds;
@@ -16,22 +16,22 @@ public class Bird : MonoBehaviour {
     void Start () {
 		transform.Rotate( Vector3.up*180);
 		
-		XXX=Random.Range(-Mathf.PI/2,Mathf.PI/2);
-		YYY=Random.Range(-Mathf.PI/2,Mathf.PI/2);
-		ZZZ=Random.Range(-2*Mathf.PI,2*Mathf.PI);
+		waveX=Random.Range(-Mathf.PI/2,Mathf.PI/2);
+		waveY=Random.Range(-Mathf.PI/2,Mathf.PI/2);
+		waveZ=Random.Range(-2*Mathf.PI,2*Mathf.PI);
 		x_pos=60+Random.Range(0f,15f);
 	}
 	
 	void FixedUpdate () {
 	 	
-		XXX+=0.007f; if (XXX>=2*Mathf.PI) XXX=0;
-		MoveVector.x=Mathf.Sin(XXX)*x_pos;
+		waveX+=0.007f; if (waveX>=2*Mathf.PI) waveX=0;
+		MoveVector.x=Mathf.Sin(waveX)*x_pos;
 		
-		YYY+=0.02f; if (YYY>=2*Mathf.PI) YYY=0;
-		MoveVector.y=11+Mathf.Sin(YYY)*10;
+		waveY+=0.02f; if (waveY>=2*Mathf.PI) waveY=0;
+		MoveVector.y=11+Mathf.Sin(waveY)*10;
 		
-		ZZZ+=0.001F; if (ZZZ>=2*Mathf.PI) ZZZ=0;
-		MoveVector.z=30+Mathf.Sin(ZZZ)*10;
+		waveZ+=0.001F; if (waveZ>=2*Mathf.PI) waveZ=0;
+		MoveVector.z=30+Mathf.Sin(waveZ)*10;
 	
 		//разворот
 		

@@ -224,11 +224,11 @@ public static class Equipment
 	}
 
 	// Возвращает показатель "заброс" по удочкам
-	public static int GetCasting(int EquipId, int RodId)
+	public static int GetCasting(int EquipId, int ItemId)
 	{
 		if (EquipId == (int)Type.rods)
 		{
-			switch (RodId)
+			switch (ItemId)
 			{
 				// Beginner 37
 				case 0: return 1;
@@ -248,7 +248,7 @@ public static class Equipment
 		}
 		if (EquipId == (int)Type.reels)
 		{
-			switch (RodId)
+			switch (ItemId)
 			{
 				// Beginner Reel 23
 				case 0: return 1;
@@ -265,11 +265,11 @@ public static class Equipment
 	}
 
 	// Возвращает показатель "вываживание" по удочкам
-	public static int GetAngling(int EquipId, int RodId)
+	public static int GetAngling(int EquipId, int ItemId)
 	{
 		if (EquipId == (int)Type.rods)
 		{
-			switch (RodId)
+			switch (ItemId)
 			{
 				// Beginner 37
 				case 0: return 1;
@@ -289,7 +289,7 @@ public static class Equipment
 		}
 		if (EquipId == (int)Type.reels)
 		{
-			switch (RodId)
+			switch (ItemId)
 			{
 				// Beginner Reel 23
 				case 0: return 3;

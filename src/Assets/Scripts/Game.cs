@@ -373,143 +373,143 @@ public class Game : MonoBehaviour
 	
 	FishInfo.FISH GetFish()
 	{
-		int [] mass=new int [12];
+		int [] allowed=new int [12];
 		for (int i=0;i<12;i++)
 		{
-			mass[i]=1;
+			allowed[i]=1;
 		}
 		
 		if (DISTANCE<3)
 		{
-			mass[2]=0;
-			mass[4]=0;
+			allowed[2]=0;
+			allowed[4]=0;
 		}
 		if (DISTANCE<4)
 		{
-			mass[1]=0;
+			allowed[1]=0;
 		}
 		if (DISTANCE<5)
 		{
-			mass[3]=0;
+			allowed[3]=0;
 		}
 		
 		if (DISTANCE<10)
 		{
-			mass[5]=0;
+			allowed[5]=0;
 		}
 		if (DISTANCE<13)
 		{
-			mass[6]=0;
+			allowed[6]=0;
 		}
 		if (DISTANCE<18)
 		{
-			mass[7]=0;
+			allowed[7]=0;
 		}
 		if (DISTANCE<25)
 		{
-			mass[8]=0;
+			allowed[8]=0;
 		}
 		if (DISTANCE<23)
 		{
-			mass[9]=0;
+			allowed[9]=0;
 		}
 		if (DISTANCE<30)
 		{
-			mass[10]=0;
+			allowed[10]=0;
 		}
 		if (DISTANCE<35)
 		{
-			mass[11]=0;
+			allowed[11]=0;
 		}
 		
 		//убираем рыб, которые не могут ловиться на данный крючок
 		if (Global.GetSelectedItemID(3)==0)
 		{
-			mass[5]=0;
-			mass[6]=0;
-			mass[7]=0;
-			mass[8]=0;
-			mass[9]=0;
-			mass[10]=0;
-			mass[11]=0;
+			allowed[5]=0;
+			allowed[6]=0;
+			allowed[7]=0;
+			allowed[8]=0;
+			allowed[9]=0;
+			allowed[10]=0;
+			allowed[11]=0;
 		}
 		if (Global.GetSelectedItemID(3)==1)
 		{
-			mass[7]=0;
-			mass[8]=0;
-			mass[9]=0;
-			mass[10]=0;
-			mass[11]=0;
+			allowed[7]=0;
+			allowed[8]=0;
+			allowed[9]=0;
+			allowed[10]=0;
+			allowed[11]=0;
 		}
 		if (Global.GetSelectedItemID(3)==2)
 		{
-			mass[0]=0;
-			mass[1]=0;
-			mass[2]=0;
-			mass[8]=0;
-			mass[9]=0;
-			mass[10]=0;
-			mass[11]=0;
+			allowed[0]=0;
+			allowed[1]=0;
+			allowed[2]=0;
+			allowed[8]=0;
+			allowed[9]=0;
+			allowed[10]=0;
+			allowed[11]=0;
 		}
 		if (Global.GetSelectedItemID(3)==3)
 		{
-			mass[0]=0;
-			mass[1]=0;
-			mass[2]=0;
-			mass[8]=0;
-			mass[9]=0;
-			mass[10]=0;
-			mass[11]=0;
+			allowed[0]=0;
+			allowed[1]=0;
+			allowed[2]=0;
+			allowed[8]=0;
+			allowed[9]=0;
+			allowed[10]=0;
+			allowed[11]=0;
 		}
 		if (Global.GetSelectedItemID(3)==4)
 		{
-			mass[0]=0;
-			mass[1]=0;
-			mass[2]=0;
-			mass[3]=0;
-			mass[4]=0;
-			mass[10]=0;
-			mass[11]=0;
+			allowed[0]=0;
+			allowed[1]=0;
+			allowed[2]=0;
+			allowed[3]=0;
+			allowed[4]=0;
+			allowed[10]=0;
+			allowed[11]=0;
 		}
 		if (Global.GetSelectedItemID(3)==5)
 		{
-			mass[0]=0;
-			mass[1]=0;
-			mass[2]=0;
-			mass[3]=0;
-			mass[4]=0;
-			mass[5]=0;
-			mass[6]=0;
-			mass[7]=0;
+			allowed[0]=0;
+			allowed[1]=0;
+			allowed[2]=0;
+			allowed[3]=0;
+			allowed[4]=0;
+			allowed[5]=0;
+			allowed[6]=0;
+			allowed[7]=0;
 		}
 		
 		int count=0;
 		for (int i=0;i<12;i++)
 		{
-			if (mass[i]==1) count+=1;
+			if (allowed[i]==1) count+=1;
 		}
 		if (count==0) STATE=9; //ничего не поймалось
 		
-		int [] mass2=new int [count];
+		int [] allowedIds=new int [count];
 		count=0;
 		for (int i=0;i<12;i++)
 		{
-			if (mass[i]==1) 
+			if (allowed[i]==1) 
 			{
-				mass2[count]=i;
+				allowedIds[count]=i;
 				count+=1;
 			}
 		}
 		
-		//в массиве mass2 находятся ид рыб, которые ловятся на данную удочку и поплавок
+		//в массиве allowedIds находятся ид рыб, которые ловятся на данную удочку и поплавок
 		
 		int [] fishChance=new int [count];
 		for (int i=0;i<count;i++)
 		{
-			fishChance[i]=(int)(FishInfo.GetChance(mass2[i]+1)*100);
+			fishChance[i]=(int)(FishInfo.GetChance(allowedIds[i]+1)*100);
 			
 			//если текущая приманка - лучшая приманка для данной рыбы, вероятность поимки увеличиваем
-			if (FishInfo.GetBaitID(FishInfo.GetBait(mass2[i]+1))==Global.GetSelectedItemID(4))
+			if (FishInfo.GetBaitID(FishInfo.GetBait(allowedIds[i]+1))==Global.GetSelectedItemID(4))
 			{
 				fishChance[i]=(int)(fishChance[i]*1.5f);
 			}
@@ -523,7 +523,7 @@ public class Game : MonoBehaviour
 			if (fishChance[i]>max_chance)
 			{
 				max_chance=fishChance[i];
-				max_fish=mass2[i];
+				max_fish=allowedIds[i];
 			}
 		}
 		

@@ -22,7 +22,7 @@ public class Store : MonoBehaviour
     public Texture[] TEX_RODS, TEX_REELS, TEX_LINES, TEX_HOOKS, TEX_BAIT;
 
     //item name and requirements
-    string sName = string.Empty, sRect = string.Empty;
+    string sName = string.Empty, sRequirements = string.Empty;
 
     public GUITexture Verevki;
     public AudioSource auClick;
@@ -147,7 +147,7 @@ public class Store : MonoBehaviour
         GUI.Label(txtEquipmentRect, equipments[EQUIP_SELECTED], Styles.TXT_MID_WHITE);
         GUI.Label(txtEquipNumRect, (ITEM_SELECTED+1).ToString() + "/" + ITEM_NUMBER.ToString(), Styles.TXT_MID_WHITE);
         GUI.Label(txtEquipNameRect, sName, Styles.TXT_XL_MID_COLORED);
-        GUI.Label(txtNeedMoneyRect, MenuTextes.REQUIREMENTS + ": " + sRect, Styles.TXT_XL_MID_COLORED);
+        GUI.Label(txtNeedMoneyRect, MenuTextes.REQUIREMENTS + ": " + sRequirements, Styles.TXT_XL_MID_COLORED);
         if (status == 5)
             GUI.Label(txtStatusRect, MenuTextes.SELECTED, Styles.TXT_XL_MID_COLORED);
         if (status == 20)
@@ -185,7 +185,7 @@ public class Store : MonoBehaviour
     private void SET_OPTIONS()
     {
         sName = Equipment.GetName(EQUIP_SELECTED, ITEM_SELECTED);
-        sRect = Mesure.GetCost(Equipment.GetNeedMoney(EQUIP_SELECTED, ITEM_SELECTED)) + "   (" + Equipment.GetNeedLevel(EQUIP_SELECTED, ITEM_SELECTED) + " " + MenuTextes.LEVEL + ")";
+        sRequirements = Mesure.GetCost(Equipment.GetNeedMoney(EQUIP_SELECTED, ITEM_SELECTED)) + "   (" + Equipment.GetNeedLevel(EQUIP_SELECTED, ITEM_SELECTED) + " " + MenuTextes.LEVEL + ")";
         status = 0;
         if (Global.IS_ITEM_USED(EQUIP_SELECTED, ITEM_SELECTED))
             status = 5;
