@@ -509,7 +509,7 @@ public class Game : MonoBehaviour
 			fishChance[i]=(int)(FishInfo.GetChance(allowedIds[i]+1)*100);
 			
 			//если текущая приманка - лучшая приманка для данной рыбы, вероятность поимки увеличиваем
-			if (FishInfo.GetBaitID(FishInfo.GetBait(allowedIds[i]+1))==Global.GetSelectedItemID(4))
+			if (FishInfo.GetBaitID(FishInfo.GetBait(allowedIds[i]+1))==Global.GetSelectedItemID(FishInfo.OBJECT.bait))
 			{
 				fishChance[i]=(int)(fishChance[i]*1.5f);
 			}

@@ -88,7 +88,7 @@ public class GameInterface : MonoBehaviour
 		if ( sec > 9 )
 			sTIME += sec.ToString ();
 		else
-			sTIME += "" + "0" + sec.ToString ();
+			sTIME += "0" + sec.ToString ();
 					
 		txtTimer.text = sTIME;
 		
@@ -118,7 +118,7 @@ public class GameInterface : MonoBehaviour
 			if ( sec > 9 )
 				sTIME += sec.ToString ();
 			else
-				sTIME += "" + "0" + sec.ToString ();
+				sTIME += "0" + sec.ToString ();
 					
 			txtTimer.text = sTIME;
 			
@@ -234,12 +234,12 @@ public class GameInterface : MonoBehaviour
 			{
 				num = 0;
 				
-				if ( Global.IS_ITEM_BAUGHT ( 4, 0 ) )
+				if ( Global.IS_ITEM_BAUGHT ( FishInfo.OBJECT.bait, 0 ) )
 				{
 					if ( GUI.Button ( BtnBaitsRect [ num ] , FishInfo.GetBaitName ( FishInfo.BAIT.warm ),
 						StylesGame.BTN_LIST ) )
 					{
-						Global.USE_ITEM ( 4, 0 );
+						Global.USE_ITEM ( FishInfo.OBJECT.bait, 0 );
 						isBaitChouse = !isBaitChouse;
 						UpdateLure ();
 					}
@@ -247,12 +247,12 @@ public class GameInterface : MonoBehaviour
 					num ++;
 				}
 					
-				if ( Global.IS_ITEM_BAUGHT ( 4, 1 ) )
+				if ( Global.IS_ITEM_BAUGHT ( FishInfo.OBJECT.bait, 1 ) )
 				{
 					if ( GUI.Button ( BtnBaitsRect [ num ] , FishInfo.GetBaitName ( FishInfo.BAIT.corn ),
 						StylesGame.BTN_LIST ) )
 					{
-						Global.USE_ITEM ( 4, 1 );
+						Global.USE_ITEM ( FishInfo.OBJECT.bait, 1 );
 						isBaitChouse = !isBaitChouse;
 						UpdateLure ();
 					}
@@ -260,12 +260,12 @@ public class GameInterface : MonoBehaviour
 					num ++;
 				}
 				
-				if ( Global.IS_ITEM_BAUGHT ( 4, 2 ) )
+				if ( Global.IS_ITEM_BAUGHT ( FishInfo.OBJECT.bait, 2 ) )
 				{
 					if ( GUI.Button ( BtnBaitsRect [ num ] , FishInfo.GetBaitName ( FishInfo.BAIT.bloodwarm ),
 						StylesGame.BTN_LIST ) )
 					{
-						Global.USE_ITEM ( 4, 2 );
+						Global.USE_ITEM ( FishInfo.OBJECT.bait, 2 );
 						isBaitChouse = !isBaitChouse;
 						UpdateLure ();
 					}
@@ -273,12 +273,12 @@ public class GameInterface : MonoBehaviour
 					num ++;
 				}
 		
-				if ( Global.IS_ITEM_BAUGHT ( 4, 3 ) )
+				if ( Global.IS_ITEM_BAUGHT ( FishInfo.OBJECT.bait, 3 ) )
 				{
 					if ( GUI.Button ( BtnBaitsRect [ num ] , FishInfo.GetBaitName ( FishInfo.BAIT.crayfish ),
 						StylesGame.BTN_LIST ) )
 					{
-						Global.USE_ITEM ( 4, 3 );
+						Global.USE_ITEM ( FishInfo.OBJECT.bait, 3 );
 						isBaitChouse = !isBaitChouse;
 						UpdateLure ();
 					}
@@ -286,12 +286,12 @@ public class GameInterface : MonoBehaviour
 					num ++;
 				}				
 	
-				if ( Global.IS_ITEM_BAUGHT ( 4, 4 ) )
+				if ( Global.IS_ITEM_BAUGHT ( FishInfo.OBJECT.bait, 4 ) )
 				{
 					if ( GUI.Button ( BtnBaitsRect [ num ] , FishInfo.GetBaitName ( FishInfo.BAIT.fish ),
 						StylesGame.BTN_LIST ) )
 					{
-						Global.USE_ITEM ( 4, 4 );
+						Global.USE_ITEM ( FishInfo.OBJECT.bait, 4 );
 						isBaitChouse = !isBaitChouse;
 						UpdateLure ();
 					}
@@ -542,6 +542,6 @@ public class GameInterface : MonoBehaviour
 	
 	void UpdateLure ()
 	{
-		baitName = FishInfo.GetBaitName ( FishInfo.GetBaitItem ( Global.GetSelectedItemID ( 4 ) ) );
+		baitName = FishInfo.GetBaitName ( FishInfo.GetBaitItem ( Global.GetSelectedItemID ( FishInfo.OBJECT.bait ) ) );
 	}
 }

@@ -73,7 +73,7 @@ public class StartState : MonoBehaviour
         Podlozhka.transform.localScale = new Vector3(0.4f * ratio, 1, 1);
         Podlozhka.transform.position = new Vector3((btnFishingRect.x + btnFishingRect.width / 2) / Screen.width, Podlozhka.transform.position.y, Podlozhka.transform.position.z);
 
-        //2 new titles
+        //cups titles
         txtSilverRect = new Rect(Screen.width * 0.6f, Screen.height * 0.6f, 0, 0);
         txtGoldRect = new Rect(Screen.width * 0.7f, Screen.height * 0.6f, 0, 0);
     }

@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class InfoState : MonoBehaviour {
 
-   	public static int TipID = 0;
+   	public static int TipID = ID.fishing;
 
 	//tab numbers
 	public static class ID
@@ -56,19 +56,19 @@ public class InfoState : MonoBehaviour {
   		Podlozhka.transform.position = new Vector3((btnFishingRect.x + btnFishingRect.width/2f) / Screen.width, Podlozhka.transform.position.y, Podlozhka.transform.position.z);
 		
 		//update texts
-		if(TipID == 0)
+		if(TipID == ID.fishing)
 		{
 			Instantiate(infoFishing);
 		}
-		if(TipID == 1)
+		if(TipID == ID.tournirs)
 		{
 			Instantiate(infoTournaments);
 		}
-		if(TipID == 2)
+		if(TipID == ID.fishes)
 		{
 			Instantiate(infoFishes);
 		}
-		if(TipID == 3)
+		if(TipID == ID.store)
 		{
 			Instantiate(infoStore);
 		}
@@ -108,9 +108,9 @@ public class InfoState : MonoBehaviour {
 		//fishing btn
 		if(GUI.Button(btnFishingRect, MenuTextes.FISHING, Styles.BTN_COMMON_1))
 		{
-			if(TipID != 0)
+			if(TipID != ID.fishing)
 			{
-				TipID = 0;
+				TipID = ID.fishing;
 				Instantiate(infoFishing);			
 			}
 			if(Global.SOUND == 0)
@@ -122,9 +122,9 @@ public class InfoState : MonoBehaviour {
 		//tournaments btn
 		if(GUI.Button(btnTournsRect, MenuTextes.TOURNAMENTS, Styles.BTN_COMMON_1))
 		{
-			if(TipID != 1)
+			if(TipID != ID.tournirs)
 			{
-				TipID = 1;
+				TipID = ID.tournirs;
 				Instantiate(infoTournaments);			
 			}
 			if(Global.SOUND == 0)
@@ -136,9 +136,9 @@ public class InfoState : MonoBehaviour {
 		//fish btn
 		if(GUI.Button(btnFishesRect, MenuTextes.ABOUT_FISHES, Styles.BTN_COMMON_1))
 		{
-			if(TipID != 2)
+			if(TipID != ID.fishes)
 			{
-				TipID = 2;
+				TipID = ID.fishes;
 				Instantiate(infoFishes);			
 			}	
 			if(Global.SOUND == 0)
@@ -150,9 +150,9 @@ public class InfoState : MonoBehaviour {
 		//store btn
 		if(GUI.Button(btnStoreRect, MenuTextes.STORE, Styles.BTN_COMMON_1))
 		{
-			if(TipID != 3)
+			if(TipID != ID.store)
 			{
-				TipID = 3;
+				TipID = ID.store;
 				Instantiate(infoStore);
 			}
 			if(Global.SOUND == 0)

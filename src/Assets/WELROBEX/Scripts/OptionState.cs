@@ -51,10 +51,10 @@ public class OptionState : MonoBehaviour {
 		auClick = GameObject.Find("click1").audio;
 		
 		//update settings
-		txtCurrentLanguage = txtLanguages[(int) Global.LANGUAGE];
-		txtCurrentCurrency = txtCurrencies[(int) Global.CURRENCY];
-		txtCurrentMassUnit = txtMassUnits[(int) Global.MASSUNIT];
-		txtCurrentLengthUnit = txtLengthUnits[(int) Global.LENGTHUNIT];
+		txtCurrentLanguage = txtLanguages[Global.LANGUAGE];
+		txtCurrentCurrency = txtCurrencies[Global.CURRENCY];
+		txtCurrentMassUnit = txtMassUnits[Global.MASSUNIT];
+		txtCurrentLengthUnit = txtLengthUnits[Global.LENGTHUNIT];
 		
 		//sounds
 		if(Global.SOUND == 0)
