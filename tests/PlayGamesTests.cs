@@ -11,8 +11,8 @@ public class PlayGamesTests
         Phone.Fresh();
         Environment.SetEnvironmentVariable("PLAY_GAMES_ACCOUNT", "angler");
         Assert.Contains("Label \"Sign Out\\nangler\"", Phone.Restart());
-        Environment.SetEnvironmentVariable("PLAY_GAMES_ACCOUNT", null);
         Assert.Contains("Label \"Sign In With Google\\n\"", Phone.Do("click BTN_GOOGLEPLUS_1"));
+        Environment.SetEnvironmentVariable("PLAY_GAMES_ACCOUNT", null);
         Phone.Do("click TOURNAMENTS");
         Phone.Do("click BTN_LEADERS");
         Assert.Contains("Google Play Games: not signed in", Phone.Printed.ToString());

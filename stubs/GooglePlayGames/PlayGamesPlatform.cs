@@ -21,6 +21,8 @@ namespace GooglePlayGames
 
         public string userName { get { return client.GetUserDisplayName(); } }
 
+        public bool authenticated { get { return userName != ""; } }
+
         public void Authenticate(Action<bool> callback) { client.Authenticate(callback); }
 
         // a full progress unlocks the achievement

@@ -7,6 +7,7 @@ namespace UnityEngine.SocialPlatforms
     public interface ILocalUser
     {
         string userName { get; }
+        bool authenticated { get; }
         void Authenticate(Action<bool> callback);
     }
 

@@ -93,15 +93,21 @@ public class StartState : MonoBehaviour
         {
             if (!isQuit)
             {
-                (Social.Active as PlayGamesPlatform).SignOut();
-                gpStatus = "Sign In With Google";
-                Social.localUser.Authenticate((bool success) =>
+                if (Social.localUser.authenticated)
                 {
-                    if (success)
+                    (Social.Active as PlayGamesPlatform).SignOut();
+                    gpStatus = "Sign In With Google";
+                }
+                else
+                {
+                    Social.localUser.Authenticate((bool success) =>
                     {
-                        gpStatus = "Sign Out";
-                    }
-                });
+                        if (success)
+                        {
+                            gpStatus = "Sign Out";
+                        }
+                    });
+                }
             }
             if (Global.SOUND == 0)
                 auClick.Play();
