@@ -46,15 +46,21 @@ public static class Host
                 Input.touches = new Touch[0];
                 break;
             case "hold":
+                if (!float.TryParse(argument, out var held))
+                    return "hold S: S seconds\n";
                 Touch(new Vector2(Screen.width / 2f, Screen.height / 2f));
-                Seconds(float.Parse(argument));
+                Seconds(held);
                 Input.touches = new Touch[0];
                 break;
             case "wait":
-                Seconds(float.Parse(argument));
+                if (!float.TryParse(argument, out var waited))
+                    return "wait S: S seconds\n";
+                Seconds(waited);
                 break;
             case "tilt":
-                Input.acceleration = new Vector3(0, 0, float.Parse(argument));
+                if (!float.TryParse(argument, out var z))
+                    return "tilt Z: Z a number\n";
+                Input.acceleration = new Vector3(0, 0, z);
                 break;
             case "back":
                 Input.SetKey(KeyCode.Escape, true);

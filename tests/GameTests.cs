@@ -45,6 +45,8 @@ public class GameTests
         Phone.Do("click FISHING");
         Phone.Cast();
         Phone.Hook();
+        Assert.StartsWith("hold S", Phone.Do("hold"));
+        Assert.StartsWith("wait S", Phone.Do("wait x"));
         Assert.Contains("\"MISSED!\"", Phone.Do("wait 5"));
         Assert.Equal(1, Global.FISH_MISSED);
         Phone.Do("click BTN_NEXT");
